@@ -1,4 +1,4 @@
-// Stand-in for the ad service, which is not here: it shows no ad, it prints what is asked for.
+// Stand-in for the ad service: it shows no ad, it prints what is asked for.
 using System;
 
 public static class AdsManager {

@@ -1,4 +1,4 @@
-// Stand-in host for the Unity engine: builds and loads the scenes, runs the frames, reads the player's input.
+// Stand-in host for the Unity engine: loads the scenes, runs the frames, reads the player's input.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -15,17 +15,13 @@ public static class Engine {
 
 	public static GameObject Find (string name) { return scene.Find (o => o.name == name); }
 
-	// "<object> <method>", "click <image>", "hit <a> <b>" or "wait <frames>"
 	public static void Run (string line) {
 		var words = line.Split (' ');
 		bool wait = words[0] == "wait";
 		if (words[0] == "click") GUI.clicked = words[1];
-		else if (words[0] == "hit") {
-			GameObject a = Find (words[1]), b = Find (words[2]);
-			if (a != null && b != null) {
-				a.SendMessage ("OnCollisionEnter2D", new Collision2D { gameObject = b });
-				b.SendMessage ("OnCollisionEnter2D", new Collision2D { gameObject = a });
-			}
+		else if (words[0] == "hit" && Find (words[1]) is GameObject a && Find (words[2]) is GameObject b) {
+			a.SendMessage ("OnCollisionEnter2D", new Collision2D { gameObject = b });
+			b.SendMessage ("OnCollisionEnter2D", new Collision2D { gameObject = a });
 		}
 		else if (!wait) Find (words[0])?.SendMessage (words[1]);
 		for (int i = 0; i < (wait ? int.Parse (words[1]) : 1); i++) {

@@ -1,7 +1,7 @@
-// Stand-in for the Unity engine, which is not here: only the members that the scripts and the host call.
+// Stand-in for the Unity engine: only the members that the scripts and the host call.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
+using static System.Reflection.BindingFlags;
 
 namespace UnityEngine;
 
@@ -38,7 +38,7 @@ public class GameObject {
 
 	public void SendMessage (string method, object value = null) {
 		foreach (var c in components) {
-			var m = c.GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			var m = c.GetType ().GetMethod (method, Instance | Public | NonPublic);
 			if (m != null) m.Invoke (c, m.GetParameters ().Length > 0 ? new[] { value } : null);
 		}
 	}
