@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class ball : MonoBehaviour {
 
-	 Rigidbody2D rgb;
+	 Rigidbody2D rb;
 	
 	public AudioClip bouncesound;
 	AudioSource audiosource;
@@ -21,12 +21,12 @@ public class ball : MonoBehaviour {
 	
 	public GUISkin myskin;
 	
-	bool cntrlbool;
+	bool cntrlhidden;
 	
-	Texture2D cntrltext;
+	Texture2D cntrlimage;
 	
 	public float gametime;
-	bool mf;
+	bool failed;
 	
 	public GameObject mfwindow;
 	
@@ -35,15 +35,15 @@ public class ball : MonoBehaviour {
 	void Start () {
 		subtime=Time.time;
 		
-		mf=false;
+		failed=false;
 		pausebool=false;
 		
-		cntrltext=eyeshow;
-		cntrlbool=false;
+		cntrlimage=eyeshow;
+		cntrlhidden=false;
 		
 		audiosource=this.gameObject.GetComponent<AudioSource>();
 		
-		rgb=this.gameObject.GetComponent<Rigidbody2D> ();
+		rb=this.gameObject.GetComponent<Rigidbody2D> ();
 		
 		this.gameObject.GetComponent<Rigidbody2D> ().AddForce (this.transform.up*100);
 		//physics gameobject function
@@ -60,15 +60,15 @@ public class ball : MonoBehaviour {
 			subtime=Time.time;
 			gametime--;
 		}
-		if(!mf && gametime==0)
+		if(!failed && gametime==0)
 		{
-			mf=true;
+			failed=true;
 			AdsManager.ShowAdmobInterstitial();
 			mfwindow.SetActive(true);
 			Destroy (this.gameObject,0.01F);
 		}
 		else{
-		rgb.velocity=(rgb.velocity).normalized*5.0F;
+		rb.velocity=(rb.velocity).normalized*5.0F;
 		}
 	}
 	
@@ -89,21 +89,21 @@ public class ball : MonoBehaviour {
 		
 		
 		if(GUI.Button(new Rect(Screen.width* 0.0001F, Screen.height*0.0001F , Screen.width*0.1F , Screen.height*0.1F)
-						,cntrltext))
+						,cntrlimage))
 		{
 		
-		if(!cntrlbool)
+		if(!cntrlhidden)
 		{
 			
 			Cntrl.SetActive(false);
-			cntrltext=eyelock;
-			cntrlbool=true;
+			cntrlimage=eyelock;
+			cntrlhidden=true;
 		}
 		else
 		{
 			Cntrl.SetActive(true);
-			cntrltext=eyeshow;
-			cntrlbool=false;
+			cntrlimage=eyeshow;
+			cntrlhidden=false;
 		}
 		}
 		
