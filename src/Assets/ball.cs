@@ -68,7 +68,7 @@ public class ball : MonoBehaviour {
 			Destroy (this.gameObject,0.01F);
 		}
 		else{
-		rb.velocity=(rb.velocity).normalized*5.0F;
+		rb.velocity=rb.velocity.normalized*5.0F;
 		}
 	}
 	
@@ -116,7 +116,7 @@ public class ball : MonoBehaviour {
 		{
 			if(PlayerPrefs.GetInt("level")<=Application.loadedLevel)
 			{
-			PlayerPrefs.SetInt("level",(Application.loadedLevel+1));
+			PlayerPrefs.SetInt("level",Application.loadedLevel+1);
 			}
 			AdsManager.ShowAdmobInterstitial();
 			
